@@ -22,6 +22,6 @@ public class FullSlotsSubscriptionDataComparer : IEqualityComparer<FullSlotsSubs
 
     public int GetHashCode(FullSlotsSubscriptionData obj)
     {
-        return obj.Id?.GetHashCode() ?? 0;
+        return obj.Id?.GetHashCode(StringComparison.OrdinalIgnoreCase) ?? 0;
     }
 }

@@ -112,8 +112,8 @@ public class PurchaseInfoModel : IPurchaseInfo
                && object.Equals(this.Expires, other.Expires)
                && object.Equals(this.PlanName, other.PlanName)
                && object.Equals(this.StorageSize, other.StorageSize)
-               && this.features.SequenceEqual(other.Features)
-               && this.available.SequenceEqual(other.Available)
+               && this.features.Count == other.Features.Count && !this.features.Except(other.Features).Any()
+               && this.available.Count == other.Available.Count && !this.available.Except(other.Available).Any()
                && this.ExpiringSubscriptions.SequenceEqual(other.ExpiringSubscriptions, new ExpiringSubscriptionDataComparer())
                && this.ExpiredSubscriptions.SequenceEqual(other.ExpiredSubscriptions, new ExpiredSubscriptionDataComparer())
                && this.SubscriptionsWithFullSlots.SequenceEqual(other.SubscriptionsWithFullSlots, new FullSlotsSubscriptionDataComparer());
